@@ -30,7 +30,13 @@ namespace TestWebForm.raltevo {
         
         public Service1() {
             // Callers may overwrite Url before invoking to target another host.
-            this.Url = "http://devhost.example/testwebservice/service1.asmx";
+            string urlSetting = System.Configuration.ConfigurationSettings.AppSettings["TestWebForm.raltevo.Service1"];
+            if ((urlSetting != null)) {
+                this.Url = urlSetting;
+            }
+            else {
+                this.Url = "http://devhost.example/testwebservice/service1.asmx";
+            }
         }
         
         [System.Web.Services.Protocols.SoapHeaderAttribute("MySoapHeader2Value", Direction=System.Web.Services.Protocols.SoapHeaderDirection.Out)]
