@@ -3,10 +3,10 @@
 # "./run.sh test" runs the tests against them instead, then stops both.
 set -e
 cd "$(dirname "$0")"
-dotnet build 001_TestWebForm
-dotnet build 002_TestWebService
+dotnet build TestWebForm
+dotnet build TestWebService
 prefix=$(mktemp -d)
-fastcgi-mono-server4 --applications=/:$PWD/001_TestWebForm/src,/testwebservice:$PWD/002_TestWebService/src --socket=tcp:127.0.0.1:9000 &
+fastcgi-mono-server4 --applications=/:$PWD/TestWebForm/src,/testwebservice:$PWD/TestWebService/src --socket=tcp:127.0.0.1:9000 &
 fastcgi=$!
 nginx -p "$prefix" -e "$prefix/error.log" -c "$PWD/nginx.conf" &
 nginx=$!
