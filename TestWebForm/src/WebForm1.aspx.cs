@@ -133,13 +133,13 @@ namespace TestWebForm {
                 // status box through the catch block.
                 string text = ((this.CheckBoxException.Checked == true) ? "throw" : "This is a Soap Probe Test");
                 System.Guid guid = System.Guid.NewGuid();
-                // DateTime ticks are 100 ns each, so dividing by 10000 below gives milliseconds;
-                // for example, 1,250,000 ticks is 125 ms.
+                // DateTime ticks are 100 ns each, so dividing by TicksPerMillisecond (10000) below gives
+                // milliseconds; for example, 1,250,000 ticks is 125 ms.
                 long start = System.DateTime.Now.Ticks;
                 System.Data.DataSet ds = service.Test(text, this.dataSetTEST, m_counter, guid, System.DateTime.Now, out obj);
                 long end = System.DateTime.Now.Ticks;
                 // The counter is shown before it is incremented, so the first call reads #0.
-                this.TextBoxStatus.Text = string.Format("#{0} - Done [time={1}ms]", m_counter, ((end - start) / 10000L));
+                this.TextBoxStatus.Text = string.Format("#{0} - Done [time={1}ms]", m_counter, ((end - start) / System.TimeSpan.TicksPerMillisecond));
                 // Skipped when the call throws, so failed calls do not advance the counter.
                 m_counter = (m_counter + 1);
             }
@@ -164,7 +164,7 @@ namespace TestWebForm {
                 long start = System.DateTime.Now.Ticks;
                 string s = service.Echo(text);
                 long end = System.DateTime.Now.Ticks;
-                this.TextBoxStatus.Text = string.Format("#{0}: {1}\n Done [time={2}ms]", m_counter, s, ((end - start) / 10000L));
+                this.TextBoxStatus.Text = string.Format("#{0}: {1}\n Done [time={2}ms]", m_counter, s, ((end - start) / System.TimeSpan.TicksPerMillisecond));
                 m_counter = (m_counter + 1);
             }
             catch (System.Exception ex) {
